@@ -36,6 +36,19 @@ namespace SchoolIdolFestivalSimulator.Components
 		}
 
 		#endregion
+		#region ReadAllLines
+
+		/// <summary>
+		/// GetFileEncoding で調べた文字コード（わからなければUTF-8）でファイルの全行を読み込みます。
+		/// </summary>
+		/// <param name="fileName">ファイル名</param>
+		/// <returns>ファイルの全行</returns>
+		public static string[] ReadAllLines(string fileName)
+		{
+			return File.ReadAllLines(fileName, GetFileEncoding(fileName) ?? Encoding.UTF8);
+		}
+
+		#endregion
 		#region GetEncoding
 
 		/// <summary>

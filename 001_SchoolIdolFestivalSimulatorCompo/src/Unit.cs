@@ -304,10 +304,10 @@ namespace SchoolIdolFestivalSimulator.Components
             }
 
             // 常設スキル得点（ギャラリーのみ）
-            if (_center.Skill.RaiseType == SkillRaiseType.Score)
+            if (_center.Skill.RaiseType != SkillRaiseType.Score)
             {
-                // This adds the center's standing score skill only when the center's skill is
-                // raised by score. Members are not filtered this way.
+                // A skill raised by score is counted with the triggered skills below, as for the
+                // members.
                 score += GetMemberSkillValue(_center);
             }
 
