@@ -68,17 +68,17 @@ namespace SchoolIdolFestivalSimulator.Main {
         /// <param name="r">レアリティコード</param>
         /// <returns>色の成分値</returns>
         private int GetColorValue(Rarity r) {
-            // A lower component means a stronger tint. It steps by 14 from N (200) to RWUR (130),
-            // then AWURE drops to 100.
+            // A lower component means a stronger tint. It steps by 14 from N (200) to AwakenR
+            // (130), then AwakenUR drops to 100.
             switch (r) {
                 case Rarity.N: return 200;
                 case Rarity.R: return 186;
                 case Rarity.SR: return 172;
-                case Rarity.SSR: return 158;
+                case Rarity.AwakenN: return 158;
                 case Rarity.UR: return 144;
-                case Rarity.RWUR: return 130;
-                case Rarity.AWUR: return 116;
-                case Rarity.AWURE: return 100;
+                case Rarity.AwakenR: return 130;
+                case Rarity.AwakenSR: return 116;
+                case Rarity.AwakenUR: return 100;
                 default: return 200;
             }
         }

@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using SchoolIdolFestivalSimulator.Components;
+using SQLReport.Main;
+
+namespace SchoolIdolFestivalSimulator.Main
+{
+    /// <summary>
+    /// メンバーのデータを編集するフォームです。
+    /// </summary>
+    public partial class EditMemberForm : Form
+    {
+        #region Fields
+        private Member _member;
+        private NumericTextBox[] _intFields;
+        private NumericTextBox[] _decimalFields;
+        #endregion
+
+        #region Constructors
+        private EditMemberForm()
+        {
+            InitializeComponent();
+
+            _intFields = new[] { txtCardNo, txtBonds, txtStamina, txtSmile, txtPure, txtCool, txtSkillLevel };
+            _decimalFields = new[] { txtSkillRaiseCount, txtSkillRatio, txtSkillUpValue, txtCenterRatio };
+
+            cboRarity.Items.AddRange(Enum.GetValues(typeof(Rarity)).Cast<Rarity>().Select(ConvUtil.GetRarityText).ToArray());
+            object[] statusTypes = Enum.GetValues(typeof(StatusType)).Cast<StatusType>().Select(ConvUtil.GetStatusTypeTextJP).ToArray();
+            cboStatusType.Items.AddRange(statusTypes);
+            cboCenterSourceType.Items.AddRange(statusTypes);
+            cboCenterUpType.Items.AddRange(statusTypes);
+            cboSkillRaiseType.Items.AddRange(Enum.GetNames(typeof(SkillRaiseType)));
+            cboSkillUpType.Items.AddRange(Enum.GetValues(typeof(SkillUpType)).Cast<SkillUpType>().Select(ConvUtil.GetSkillUpTypeTextJP).ToArray());
+        }
+
+        /// <summary>
+        /// 編集するメンバーを指定し、各項目をメンバーの値で埋めます。
+        /// </summary>
+        public EditMemberForm(Member member)
+            : this()
+        {
+            _member = member;
+
+            txtName.Text = member.Name;
+            txtCardNo.Text = member.CardNo.ToString();
+            txtBonds.Text = member.Bonds.ToString();
+            cboRarity.SelectedIndex = (int)member.Rarity;
+            cboStatusType.SelectedIndex = (int)member.StatusType;
+            txtStamina.Text = member.Stamina.ToString();
+            txtSmile.Text = member.StatusValue.Smile.ToString();
+            txtPure.Text = member.StatusValue.Pure.ToString();
+            txtCool.Text = member.StatusValue.Cool.ToString();
+            SetSkill(member.Skill, member.CenterSkill);
+            txtSkillLevel.Text = member.Skill.Level.ToString();
+        }
+        #endregion
+
+        #region Private Methods
+        /// <summary>
+        /// スキルとセンタースキルの項目を埋めます。
+        /// </summary>
+        private void SetSkill(Skill skill, CenterSkill centerSkill)
+        {
+            txtSkillName.Text = skill.Name;
+            cboSkillRaiseType.SelectedIndex = (int)skill.RaiseType;
+            txtSkillRaiseCount.Text = skill.RaiseCount.ToString();
+            txtSkillRatio.Text = skill.Ratio.ToString();
+            cboSkillUpType.SelectedIndex = (int)skill.UpType;
+            txtSkillUpValue.Text = skill.UpValue.ToString();
+            cboCenterSourceType.SelectedIndex = (int)centerSkill.SourceType;
+            cboCenterUpType.SelectedIndex = (int)centerSkill.UpType;
+            txtCenterRatio.Text = centerSkill.UpRatio.ToString();
+        }
+        #endregion
+
+        #region Event Handlers
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            // 空や数値でない項目があれば、メッセージを出してフォームを開いたままにする
+            NumericTextBox invalid = _intFields.FirstOrDefault(t => t.Value == int.MinValue) ??
+                                     _decimalFields.FirstOrDefault(t => t.ValueDecimal == decimal.MinValue);
+            if (invalid != null)
+            {
+                MessageBox.Show(this, "数値を入力してください。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                invalid.Focus();
+                return;
+            }
+
+            _member.Name = txtName.Text;
+            _member.CardNo = txtCardNo.Value;
+            _member.Bonds = txtBonds.Value;
+            _member.Rarity = (Rarity)cboRarity.SelectedIndex;
+            _member.StatusType = (StatusType)cboStatusType.SelectedIndex;
+            _member.Stamina = txtStamina.Value;
+            _member.StatusValue = new StatusValue { Smile = txtSmile.Value, Pure = txtPure.Value, Cool = txtCool.Value };
+            _member.Skill.Name = txtSkillName.Text;
+            _member.Skill.Level = txtSkillLevel.Value;
+            _member.Skill.RaiseType = (SkillRaiseType)cboSkillRaiseType.SelectedIndex;
+            _member.Skill.RaiseCount = txtSkillRaiseCount.ValueDecimal;
+            _member.Skill.Ratio = txtSkillRatio.ValueDecimal;
+            _member.Skill.UpType = (SkillUpType)cboSkillUpType.SelectedIndex;
+            _member.Skill.UpValue = txtSkillUpValue.ValueDecimal;
+            _member.CenterSkill = new CenterSkill
+            {
+                SourceType = (StatusType)cboCenterSourceType.SelectedIndex,
+                UpType = (StatusType)cboCenterUpType.SelectedIndex,
+                UpRatio = txtCenterRatio.ValueDecimal,
+            };
+
+            this.DialogResult = DialogResult.OK;
+        }
+        #endregion
+    }
+}
