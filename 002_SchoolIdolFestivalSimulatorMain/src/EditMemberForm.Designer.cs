@@ -32,6 +32,8 @@ namespace SchoolIdolFestivalSimulator.Main
             this.txtName = new System.Windows.Forms.TextBox();
             this.lblCardNo = new System.Windows.Forms.Label();
             this.txtCardNo = new SQLReport.Main.NumericTextBox();
+            this.cboSearchType = new System.Windows.Forms.ComboBox();
+            this.btnSearch = new System.Windows.Forms.Button();
             this.lblBonds = new System.Windows.Forms.Label();
             this.txtBonds = new SQLReport.Main.NumericTextBox();
             this.lblRarity = new System.Windows.Forms.Label();
@@ -99,8 +101,30 @@ namespace SchoolIdolFestivalSimulator.Main
             // 
             this.txtCardNo.Location = new System.Drawing.Point(112, 41);
             this.txtCardNo.Name = "txtCardNo";
-            this.txtCardNo.Size = new System.Drawing.Size(150, 19);
+            this.txtCardNo.Size = new System.Drawing.Size(50, 19);
             this.txtCardNo.TabIndex = 3;
+            // 
+            // cboSearchType
+            // 
+            this.cboSearchType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSearchType.Items.AddRange(new object[] {
+            "Lv1",
+            "最大",
+            "覚醒最大"});
+            this.cboSearchType.Location = new System.Drawing.Point(165, 41);
+            this.cboSearchType.Name = "cboSearchType";
+            this.cboSearchType.Size = new System.Drawing.Size(60, 20);
+            this.cboSearchType.TabIndex = 42;
+            // 
+            // btnSearch
+            // 
+            this.btnSearch.Location = new System.Drawing.Point(228, 40);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(40, 21);
+            this.btnSearch.TabIndex = 43;
+            this.btnSearch.Text = "検索";
+            this.btnSearch.UseVisualStyleBackColor = true;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // lblBonds
             // 
@@ -411,6 +435,8 @@ namespace SchoolIdolFestivalSimulator.Main
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.txtName);
             this.Controls.Add(this.lblName);
+            this.Controls.Add(this.btnSearch);
+            this.Controls.Add(this.cboSearchType);
             this.Controls.Add(this.txtCardNo);
             this.Controls.Add(this.lblCardNo);
             this.Controls.Add(this.txtBonds);
@@ -466,6 +492,8 @@ namespace SchoolIdolFestivalSimulator.Main
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.Label lblCardNo;
         private SQLReport.Main.NumericTextBox txtCardNo;
+        private System.Windows.Forms.ComboBox cboSearchType;
+        private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.Label lblBonds;
         private SQLReport.Main.NumericTextBox txtBonds;
         private System.Windows.Forms.Label lblRarity;

@@ -53,6 +53,7 @@ namespace SchoolIdolFestivalSimulator.Main
             txtCool.Text = member.StatusValue.Cool.ToString();
             SetSkill(member.Skill, member.CenterSkill);
             txtSkillLevel.Text = member.Skill.Level.ToString();
+            cboSearchType.SelectedIndex = (int)ShowSearchedMemberType.AwakenMax;
         }
         #endregion
 
@@ -75,6 +76,37 @@ namespace SchoolIdolFestivalSimulator.Main
         #endregion
 
         #region Event Handlers
+        /// <summary>
+        /// カードNoでメンバーを検索し、選んだ表示形式の値で各項目を埋めます。
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            SearchedMember searched;
+            try
+            {
+                searched = new SearchedMember(txtCardNo.Value);
+            }
+            catch (EDownloadFailedException ex)
+            {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            // 非覚醒のカードがなければ、覚醒MAXの値しかない
+            ShowSearchedMemberType type = searched.NotAwakenExists ? (ShowSearchedMemberType)cboSearchType.SelectedIndex : ShowSearchedMemberType.AwakenMax;
+            StatusValue value = searched.GetStatusValue(type);
+
+            txtName.Text = searched.Name;
+            cboRarity.SelectedIndex = (int)searched.GetRarity(type);
+            cboStatusType.SelectedIndex = (int)searched.StatusType;
+            txtStamina.Text = searched.Stamina(type).ToString();
+            txtBonds.Text = searched.Bonds(type).ToString();
+            txtSmile.Text = value.Smile.ToString();
+            txtPure.Text = value.Pure.ToString();
+            txtCool.Text = value.Cool.ToString();
+            SetSkill(searched.Skill, searched.CenterSkill);
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             // 空や数値でない項目があれば、メッセージを出してフォームを開いたままにする

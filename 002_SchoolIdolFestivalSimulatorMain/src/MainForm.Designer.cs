@@ -31,6 +31,7 @@ namespace SchoolIdolFestivalSimulator.Main
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.mnuMemberList = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAddMember = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCheckUpdate = new System.Windows.Forms.ToolStripMenuItem();
             this.lblSong = new System.Windows.Forms.Label();
             this.cboSong = new System.Windows.Forms.ComboBox();
             this.lblCalcType = new System.Windows.Forms.Label();
@@ -55,7 +56,8 @@ namespace SchoolIdolFestivalSimulator.Main
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuMemberList,
-            this.mnuAddMember});
+            this.mnuAddMember,
+            this.mnuCheckUpdate});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(389, 24);
@@ -75,6 +77,13 @@ namespace SchoolIdolFestivalSimulator.Main
             this.mnuAddMember.Size = new System.Drawing.Size(95, 20);
             this.mnuAddMember.Text = "メンバー追加(&A)";
             this.mnuAddMember.Click += new System.EventHandler(this.mnuAddMember_Click);
+            // 
+            // mnuCheckUpdate
+            // 
+            this.mnuCheckUpdate.Name = "mnuCheckUpdate";
+            this.mnuCheckUpdate.Size = new System.Drawing.Size(95, 20);
+            this.mnuCheckUpdate.Text = "更新の確認(&U)";
+            this.mnuCheckUpdate.Click += new System.EventHandler(this.mnuCheckUpdate_Click);
             // 
             // lblSong
             // 
@@ -295,6 +304,7 @@ namespace SchoolIdolFestivalSimulator.Main
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem mnuMemberList;
         private System.Windows.Forms.ToolStripMenuItem mnuAddMember;
+        private System.Windows.Forms.ToolStripMenuItem mnuCheckUpdate;
         private System.Windows.Forms.Label lblSong;
         private System.Windows.Forms.ComboBox cboSong;
         private System.Windows.Forms.Label lblCalcType;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using SchoolIdolFestivalSimulator.Components;
@@ -14,6 +15,7 @@ namespace SchoolIdolFestivalSimulator.Main
         #region Fields
         private readonly MemberPanel[] _panels;
         private MemberCollection _allMembers = new MemberCollection();
+        private RssItemCollection _rss = new RssItemCollection();
         #endregion
 
         #region Constructors
@@ -23,6 +25,7 @@ namespace SchoolIdolFestivalSimulator.Main
 
             _panels = new[] { memberPanel0, memberPanel1, memberPanel2, memberPanel3, memberPanel4,
                               memberPanel5, memberPanel6, memberPanel7, memberPanel8 };
+            _rss.Completed += rss_Completed;
         }
         #endregion
 
@@ -124,6 +127,9 @@ namespace SchoolIdolFestivalSimulator.Main
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             _allMembers.Save(GetDataPath(Consts.AllMembersFileName));
+
+            _rss.CancelDownload();
+            _rss.Dispose();
         }
 
         private void Conditions_Changed(object sender, EventArgs e)
@@ -171,6 +177,34 @@ namespace SchoolIdolFestivalSimulator.Main
                 {
                     _allMembers.Add(member);
                 }
+            }
+        }
+
+        private void mnuCheckUpdate_Click(object sender, EventArgs e)
+        {
+            _rss.Download();
+        }
+
+        private void rss_Completed(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Cancelled)
+            {
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, "更新情報のダウンロードに失敗しました。\n" + e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else if (_rss.IsLatestVersion())
+            {
+                MessageBox.Show(this, "最新バージョンです。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                RssItem latest = _rss.GetLatestVersion();
+                MessageBox.Show(this, "新しいバージョンがあります。\n\nバージョン: " + latest.VersionString + "\n公開日時: " + latest.PubDate.ToString("yyyy/MM/dd HH:mm") + "\n" + latest.Link,
+                                this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion
