@@ -161,6 +161,35 @@ namespace SchoolIdolFestivalSimulator.Components
 		}
 
 		/// <summary>
+		/// 指定した列の値を取得します。
+		/// </summary>
+		public object GetValue(MemberColumn column)
+		{
+			switch (column)
+			{
+				case MemberColumn.Name: return _name;
+				case MemberColumn.CardNo: return _cardNo;
+				case MemberColumn.Bonds: return _bonds;
+				case MemberColumn.Rarity: return _rarity;
+				case MemberColumn.StatusType: return _statusType;
+				case MemberColumn.Stamina: return _stamina;
+				case MemberColumn.SmileValue: return _statusValue.Smile;
+				case MemberColumn.PureValue: return _statusValue.Pure;
+				case MemberColumn.CoolValue: return _statusValue.Cool;
+				case MemberColumn.SkillName: return _skill.Name;
+				case MemberColumn.SkillLevel: return _skill.Level;
+				case MemberColumn.SkillRaiseType: return _skill.RaiseType;
+				case MemberColumn.SkillRaiseCount: return _skill.RaiseCount;
+				case MemberColumn.SkillRatio: return _skill.Ratio;
+				case MemberColumn.SkillUpType: return _skill.UpType;
+				case MemberColumn.SkillUpValue: return _skill.UpValue;
+				case MemberColumn.CenterSourceType: return _centerSkill.SourceType;
+				case MemberColumn.CenterUpType: return _centerSkill.UpType;
+				default: return _centerSkill.UpRatio;
+			}
+		}
+
+		/// <summary>
 		/// 楽曲と計算方法から、スコアアップスキルで増える得点を取得します。
 		/// </summary>
 		public decimal GetSkillValue(Song song, CalcType calcType)

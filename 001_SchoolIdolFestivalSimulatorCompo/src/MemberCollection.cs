@@ -94,12 +94,12 @@ namespace SchoolIdolFestivalSimulator.Components
 
 			foreach (Member m in this)
 			{
-				lines.Add(string.Join("\t", new object[] {
-					m.Name, m.CardNo, m.Bonds, m.Rarity, m.StatusType, m.Stamina,
-					m.StatusValue.Smile, m.StatusValue.Pure, m.StatusValue.Cool,
-					m.Skill.Name, m.Skill.Level, m.Skill.RaiseType, m.Skill.RaiseCount.ToString(CultureInfo.InvariantCulture),
-					m.Skill.Ratio.ToString(CultureInfo.InvariantCulture), m.Skill.UpType, m.Skill.UpValue.ToString(CultureInfo.InvariantCulture),
-					m.CenterSkill.SourceType, m.CenterSkill.UpType, m.CenterSkill.UpRatio.ToString(CultureInfo.InvariantCulture) }));
+				List<string> columns = new List<string>();
+				foreach (MemberColumn column in Enum.GetValues(typeof(MemberColumn)))
+				{
+					columns.Add(Convert.ToString(m.GetValue(column), CultureInfo.InvariantCulture));
+				}
+				lines.Add(string.Join("\t", columns));
 			}
 
 			File.WriteAllLines(fileName, lines, Encoding.UTF8);

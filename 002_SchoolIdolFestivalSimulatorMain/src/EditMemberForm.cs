@@ -42,16 +42,8 @@ namespace SchoolIdolFestivalSimulator.Main
         {
             _member = member;
 
-            txtName.Text = member.Name;
             txtCardNo.Text = member.CardNo.ToString();
-            txtBonds.Text = member.Bonds.ToString();
-            cboRarity.SelectedIndex = (int)member.Rarity;
-            cboStatusType.SelectedIndex = (int)member.StatusType;
-            txtStamina.Text = member.Stamina.ToString();
-            txtSmile.Text = member.StatusValue.Smile.ToString();
-            txtPure.Text = member.StatusValue.Pure.ToString();
-            txtCool.Text = member.StatusValue.Cool.ToString();
-            SetSkill(member.Skill, member.CenterSkill);
+            SetFields(member.Name, member.Rarity, member.StatusType, member.Stamina, member.Bonds, member.StatusValue, member.Skill, member.CenterSkill);
             txtSkillLevel.Text = member.Skill.Level.ToString();
             cboSearchType.SelectedIndex = (int)ShowSearchedMemberType.AwakenMax;
         }
@@ -59,10 +51,18 @@ namespace SchoolIdolFestivalSimulator.Main
 
         #region Private Methods
         /// <summary>
-        /// スキルとセンタースキルの項目を埋めます。
+        /// カードNoとスキルLv以外の項目を埋めます。
         /// </summary>
-        private void SetSkill(Skill skill, CenterSkill centerSkill)
+        private void SetFields(string name, Rarity rarity, StatusType statusType, int stamina, int bonds, StatusValue value, Skill skill, CenterSkill centerSkill)
         {
+            txtName.Text = name;
+            cboRarity.SelectedIndex = (int)rarity;
+            cboStatusType.SelectedIndex = (int)statusType;
+            txtStamina.Text = stamina.ToString();
+            txtBonds.Text = bonds.ToString();
+            txtSmile.Text = value.Smile.ToString();
+            txtPure.Text = value.Pure.ToString();
+            txtCool.Text = value.Cool.ToString();
             txtSkillName.Text = skill.Name;
             cboSkillRaiseType.SelectedIndex = (int)skill.RaiseType;
             txtSkillRaiseCount.Text = skill.RaiseCount.ToString();
@@ -94,17 +94,8 @@ namespace SchoolIdolFestivalSimulator.Main
 
             // 非覚醒のカードがなければ、覚醒MAXの値しかない
             ShowSearchedMemberType type = searched.NotAwakenExists ? (ShowSearchedMemberType)cboSearchType.SelectedIndex : ShowSearchedMemberType.AwakenMax;
-            StatusValue value = searched.GetStatusValue(type);
-
-            txtName.Text = searched.Name;
-            cboRarity.SelectedIndex = (int)searched.GetRarity(type);
-            cboStatusType.SelectedIndex = (int)searched.StatusType;
-            txtStamina.Text = searched.Stamina(type).ToString();
-            txtBonds.Text = searched.Bonds(type).ToString();
-            txtSmile.Text = value.Smile.ToString();
-            txtPure.Text = value.Pure.ToString();
-            txtCool.Text = value.Cool.ToString();
-            SetSkill(searched.Skill, searched.CenterSkill);
+            SetFields(searched.Name, searched.GetRarity(type), searched.StatusType, searched.Stamina(type), searched.Bonds(type),
+                      searched.GetStatusValue(type), searched.Skill, searched.CenterSkill);
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -56,7 +56,7 @@ namespace SchoolIdolFestivalSimulator.Main
             if (panel.Member != null)
             {
                 panel.Member.Changed -= panel.Member_Changed;
-                panel.Member.Changed -= Member_Changed;
+                panel.Member.Changed -= Conditions_Changed;
             }
 
             panel.Member = member;
@@ -64,7 +64,7 @@ namespace SchoolIdolFestivalSimulator.Main
             if (member != null)
             {
                 member.Changed += panel.Member_Changed;
-                member.Changed += Member_Changed;
+                member.Changed += Conditions_Changed;
             }
 
             RefreshUnit();
@@ -133,11 +133,6 @@ namespace SchoolIdolFestivalSimulator.Main
         }
 
         private void Conditions_Changed(object sender, EventArgs e)
-        {
-            RefreshUnit();
-        }
-
-        private void Member_Changed(object sender, EventArgs e)
         {
             RefreshUnit();
         }

@@ -23,7 +23,7 @@ namespace SchoolIdolFestivalSimulator.Main
         {
             foreach (MemberColumn column in Enum.GetValues(typeof(MemberColumn)))
             {
-                AddItem(Util.MemberColumnTextsJP[(int)column], Util.GetMemberValue(member, column).ToString());
+                AddItem(Util.MemberColumnTextsJP[(int)column], member.GetValue(column).ToString());
             }
             AddItem("スキル説明", member.Skill.Description);
             AddItem("センタースキル", member.CenterSkill.CenterSkillName);

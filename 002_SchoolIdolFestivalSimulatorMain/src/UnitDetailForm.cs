@@ -59,7 +59,7 @@ namespace SchoolIdolFestivalSimulator.Main
                 object[] values = new object[CenterSkillColumn + 1];
                 for (int i = 0; i < CenterSkillColumn; i++)
                 {
-                    values[i] = Util.GetMemberValue(m, (MemberColumn)i);
+                    values[i] = m.GetValue((MemberColumn)i);
                 }
                 values[CenterSkillColumn] = m.CenterSkill.CenterSkillName;
                 dgv.Rows.Add(values);

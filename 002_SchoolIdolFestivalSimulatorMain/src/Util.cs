@@ -20,35 +20,6 @@ namespace SchoolIdolFestivalSimulator.Main
             "センター元属性", "センター上昇属性", "センター上昇率"
         };
 
-        /// <summary>
-        /// メンバーの指定した列の値を取得します。
-        /// </summary>
-        public static object GetMemberValue(Member member, MemberColumn column)
-        {
-            switch (column)
-            {
-                case MemberColumn.Name: return member.Name;
-                case MemberColumn.CardNo: return member.CardNo;
-                case MemberColumn.Bonds: return member.Bonds;
-                case MemberColumn.Rarity: return member.Rarity;
-                case MemberColumn.StatusType: return member.StatusType;
-                case MemberColumn.Stamina: return member.Stamina;
-                case MemberColumn.SmileValue: return member.StatusValue.Smile;
-                case MemberColumn.PureValue: return member.StatusValue.Pure;
-                case MemberColumn.CoolValue: return member.StatusValue.Cool;
-                case MemberColumn.SkillName: return member.Skill.Name;
-                case MemberColumn.SkillLevel: return member.Skill.Level;
-                case MemberColumn.SkillRaiseType: return member.Skill.RaiseType;
-                case MemberColumn.SkillRaiseCount: return member.Skill.RaiseCount;
-                case MemberColumn.SkillRatio: return member.Skill.Ratio;
-                case MemberColumn.SkillUpType: return member.Skill.UpType;
-                case MemberColumn.SkillUpValue: return member.Skill.UpValue;
-                case MemberColumn.CenterSourceType: return member.CenterSkill.SourceType;
-                case MemberColumn.CenterUpType: return member.CenterSkill.UpType;
-                default: return member.CenterSkill.UpRatio;
-            }
-        }
-
         public static string ImageDirectory
         {
             get
