@@ -108,7 +108,7 @@ namespace SchoolIdolFestivalSimulator.Main
 
         private void lv_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left) return;
+            if (e.Button != MouseButtons.Left || e.Clicks > 1) return;
             ListViewItem item = lv.GetItemAt(e.X, e.Y);
             if (item == null) return;
             // Selecting before the drag keeps SelectedMember equal to the card being dragged.
