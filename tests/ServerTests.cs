@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -111,6 +112,30 @@ namespace SchoolIdolFestivalSimulator.Tests
                 Assert.Equal("http://project.example/releases/120", latest.Link);
                 // Tue, 01 Dec 2026 18:30:00 GMT, nine hours on.
                 Assert.Equal(new DateTime(2026, 12, 2, 3, 30, 0), latest.PubDate);
+            }
+        }
+
+        [Fact]
+        public void ReleaseFeedThatCannotBeReachedEndsWithTheError()
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            try
+            {
+                using (var rss = new RssItemCollection())
+                {
+                    AsyncCompletedEventArgs completed = null;
+                    rss.Completed += (s, e) => completed = e;
+                    rss.Download();
+                    PumpUntil(() => completed != null);
+
+                    Assert.NotNull(completed.Error);
+                    Assert.False(completed.Cancelled);
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
             }
         }
 

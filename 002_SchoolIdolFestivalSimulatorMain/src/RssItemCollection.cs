@@ -272,12 +272,15 @@ namespace SchoolIdolFestivalSimulator.Main
         }
 
         /// <summary>
-        /// This also runs after cancellation or failure. LoadXml then reads whatever file exists,
-        /// so listeners must check e.Cancelled and e.Error.
+        /// This also runs after cancellation or failure. The file is read only after a successful
+        /// download, so listeners must check e.Cancelled and e.Error.
         /// </summary>
         void downloadClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            LoadXml();
+            if (e.Error == null && !e.Cancelled)
+            {
+                LoadXml();
+            }
 
             Completed(this, e);
         }
