@@ -100,6 +100,24 @@ namespace SchoolIdolFestivalSimulator.Tests
             Assert.Equal(160M, asMember.GetScoreBySkill());
         }
 
+        [Fact]
+        public void SkillValueIsZeroOnceTheSkillStopsAddingScore()
+        {
+            var center = Card(StatusType.Smile, 0, 0, 0, SkillRaiseType.Score, 100, 1M, 10);
+            var member = Card(StatusType.Smile, 0, 0, 0, SkillRaiseType.Combo, 25, 1M, 40);
+            var unit = new Unit { Center = center, Song = SmileSong() };
+            unit.Members.Add(member);
+
+            // member 100 / 25 * 40 = 160; centre floor(160 / 100 * 10) = 16.
+            Assert.Equal(176M, unit.GetScoreBySkill());
+            Assert.Equal(new[] { 16M, 160M }, new[] { center.SkillValue, member.SkillValue });
+
+            center.Skill.UpType = SkillUpType.Stamina;
+            member.Skill.UpType = SkillUpType.Stamina;
+            Assert.Equal(0M, unit.GetScoreBySkill());
+            Assert.Equal(new[] { 0M, 0M }, new[] { center.SkillValue, member.SkillValue });
+        }
+
         [Theory]
         [InlineData(500, 50, new[] { 45, 45, 90, 180, 90 }, new[] { 5, 5, 10, 20, 10 })]
         [InlineData(70, 7, new[] { 45, 18, 0, 0, 0 }, new[] { 5, 2, 0, 0, 0 })]

@@ -245,11 +245,6 @@ namespace SchoolIdolFestivalSimulator.Components
         /// </summary>
         private decimal GetMemberSkillValue(Member member)
         {
-            if (member.Skill.UpType != SkillUpType.Score)
-            {
-                return (decimal)0F;
-            }
-
             decimal result = member.GetSkillValue(_song, _calcType);
             // The computed value is stored on the member as well as returned, so SkillValue
             // reflects the most recent calculation.
@@ -304,10 +299,11 @@ namespace SchoolIdolFestivalSimulator.Components
             }
 
             // 常設スキル得点（ギャラリーのみ）
-            if (_center.Skill.RaiseType != SkillRaiseType.Score)
+            if (_center.Skill.UpType != SkillUpType.Score ||
+                _center.Skill.RaiseType != SkillRaiseType.Score)
             {
-                // A skill raised by score is counted with the triggered skills below, as for the
-                // members.
+                // A score skill raised by score is counted with the triggered skills below, as for
+                // the members.
                 score += GetMemberSkillValue(_center);
             }
 
