@@ -517,6 +517,10 @@ namespace SchoolIdolFestivalSimulator.Components
 				// and the inner cause is dropped.
 				throw new EDownloadFailedException("ダウンロードに失敗しました");
 			}
+			finally
+			{
+				wc.Dispose();
+			}
 		}
 
 		#endregion
