@@ -140,17 +140,18 @@ namespace SchoolIdolFestivalSimulator.Main
                 {
                     if (xml.NodeType == XmlNodeType.Element)
                     {
+                        // Each element starts with no text, so an empty element gets an empty
+                        // value and not the previous element's text.
+                        value = String.Empty;
                         if (xml.Name == "item")
                         {
                             current = new RssItem();
-                            value = String.Empty;
                         }
                     }
                     else if (xml.NodeType == XmlNodeType.Text)
                     {
                         // Only the last text node before an end tag is kept. An element whose text
-                        // is split by a comment keeps only its final part, and an empty element
-                        // keeps the previous element's text.
+                        // is split by a comment keeps only its final part.
                         value = xml.Value;
                     }
                     else if (xml.NodeType == XmlNodeType.EndElement)

@@ -14,11 +14,6 @@ namespace SQLReport.Main
         private const int WM_PASTE = 0x0302;
 
         /// <summary>
-        /// このコントロールが数値のみを許可するテキストフィールドかどうかを指定します。
-        /// </summary>
-        private const int ES_NUMBER = 0x2000;
-
-        /// <summary>
         /// ウィンドウ メッセージを処理します。
         /// </summary>
         /// <param name="m">処理する Windows メッセージ。</param>
@@ -90,30 +85,6 @@ namespace SQLReport.Main
             else
             {
                 e.Handled = true;
-            }
-        }
-
-        /// <summary>
-        /// コントロールの作成に必要な情報を含む <see cref="T:System.Windows.Forms.CreateParams" /> オブジェクト
-        /// を取得します。
-        /// </summary>
-        /// <returns>
-        /// コントロールの作成に必要な情報を含む <see cref="T:System.Windows.Forms.CreateParams" />。
-        /// </returns>
-        protected override CreateParams CreateParams
-        {
-            [System.Security.Permissions.SecurityPermission(
-            System.Security.Permissions.SecurityAction.Demand,
-            Flags = System.Security.Permissions.SecurityPermissionFlag.UnmanagedCode)]
-            get
-            {
-                // ES_NUMBER makes the native edit control itself refuse non-digit characters.
-                CreateParams param = base.CreateParams;
-
-                // 数字以外の文字入力を阻止
-                param.Style |= ES_NUMBER;
-
-                return param;
             }
         }
     }
