@@ -223,7 +223,7 @@ namespace SchoolIdolFestivalSimulator.Components
                 {
                     // Long notes count as 1.25 short notes. Example: 40 short and 8 long notes
                     // give 50 note units, which are then multiplied by the base score B.
-                    decimal t = baseScore * ((decimal)_song.ShortIconCountByIndex(i) + (decimal)_song.LongIconCountByIndex(i) * 1.25M);
+                    decimal t = baseScore * (_song.ShortIconCountByIndex(i) + _song.LongIconCountByIndex(i) * 1.25M);
                     // Each group's score blends perfect and non-perfect hits: perfects earn the
                     // full value and the rest earn 0.88 of it. Example: t = 1000 with PerfectRatio
                     // 0.9 gives 900 + 100 × 0.88 = 988.
@@ -260,7 +260,7 @@ namespace SchoolIdolFestivalSimulator.Components
             if (member.Skill.UpType != SkillUpType.Score ||
                 member.Skill.RaiseType != SkillRaiseType.Score)
             {
-                return (decimal)0F;
+                return 0.0M;
             }
 
             // スキルによる得点タイトル獲得得点を取得
