@@ -8,8 +8,8 @@ namespace SchoolIdolFestivalSimulator.Main
 {
 
     /// <summary>
-    /// Sorts DataGridView rows by the leader skill parsed from the Japanese text in cell 16, for
-    /// use as a row comparer.
+    /// Sorts DataGridView rows by the leader skill parsed from the Japanese text in the centre
+    /// skill column, for use as a row comparer.
     /// </summary>
     internal class CenterSkillComparer : IComparer
     {
@@ -30,11 +30,10 @@ namespace SchoolIdolFestivalSimulator.Main
 
             var x1 = (DataGridViewRow)x;
             var y1 = (DataGridViewRow)y;
-            int index = 16;
             // Rows are compared by the skill's integer code, not by the cell text, so equal skills
             // tie regardless of wording.
-            ret = _comparer.Compare(ConvUtil.GetCenterSkillFromTextJP(x1.Cells[index].Value.ToString()).GetCenterSkillInt(),
-                                    ConvUtil.GetCenterSkillFromTextJP(y1.Cells[index].Value.ToString()).GetCenterSkillInt());
+            ret = _comparer.Compare(ConvUtil.GetCenterSkillFromTextJP(x1.Cells[UnitDetailForm.CenterSkillColumn].Value.ToString()).GetCenterSkillInt(),
+                                    ConvUtil.GetCenterSkillFromTextJP(y1.Cells[UnitDetailForm.CenterSkillColumn].Value.ToString()).GetCenterSkillInt());
 
             return ret * _sortOrder;
         }

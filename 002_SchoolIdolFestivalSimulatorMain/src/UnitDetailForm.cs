@@ -15,7 +15,7 @@ namespace SchoolIdolFestivalSimulator.Main
         /// <summary>
         /// センタースキル名の列です。CenterSkillComparer が比較します。
         /// </summary>
-        private const int CenterSkillColumn = 16;
+        internal const int CenterSkillColumn = 16;
 
         private int _sortColumn = -1;
         private SortOrder _sortOrder = SortOrder.None;

@@ -32,15 +32,14 @@ namespace SQLReport.Main
 
         /// <summary>
         /// 現在の値を表す 10 進数を取得します。値が取得できなかった場合、
-        /// (-1, -1, -1, true, 0) が返ります。
+        /// decimal.MinValue が返ります。
         /// </summary>
         public decimal ValueDecimal
         {
             get
             {
-                decimal ret = new decimal(0);
-                // The fallback equals decimal.MinValue (all mantissa bits set, negative, scale 0).
-                return decimal.TryParse(Text.Trim(), out ret) ? ret : new decimal(-1, -1, -1, true, 0);
+                decimal ret;
+                return decimal.TryParse(Text.Trim(), out ret) ? ret : decimal.MinValue;
             }
         }
 
